@@ -35,10 +35,10 @@ namespace UCGF
             for ( int x = 0; x < imageList1.Images.Count; x++)
             {
                 // Drops the extension, so "K750.png" is listed as "K750".
-                string[] image = imageList1.Images.Keys[x].Split('.');
+                string[] keyParts = imageList1.Images.Keys[x].Split('.');
                 // The image index x ties each row to its picture.
-                ListViewItem im = new ListViewItem(new string[] { "", image[0] }, x);
-                listView1.Items.Add(im);
+                ListViewItem item = new ListViewItem(new string[] { "", keyParts[0] }, x);
+                listView1.Items.Add(item);
             }
         }
 
@@ -50,9 +50,9 @@ namespace UCGF
                 // Matching ignores case and checks the whole key, so empty text lists every phone.
                 if ( imageList1.Images.Keys[x].ToLower().Contains(textBox1.Text.ToLower()) )
                 { 
-                 string[] image = imageList1.Images.Keys[x].Split('.');
-                 ListViewItem im = new ListViewItem(new string[] { "", image[0] }, x);
-                 listView1.Items.Add(im);
+                 string[] keyParts = imageList1.Images.Keys[x].Split('.');
+                 ListViewItem item = new ListViewItem(new string[] { "", keyParts[0] }, x);
+                 listView1.Items.Add(item);
                 }
             }
         }
